@@ -1,0 +1,73 @@
+using CMS.Framework.Variable;
+using CMS.Framework.Variable.VariableConfig;
+using System.Text.Json;
+using System.Text.RegularExpressions;
+
+namespace CMS.Unit.Variable.Models.Entities
+{
+    /// <summary>
+    /// Walks expression tags to find what they reference and to reject circular references. Tags
+    /// are matched by name, so names should be unique.
+    /// </summary>
+    public class VarTagExpressionHelper
+    {
+        public VarTagExpressionHelper(IEnumerable<VarTag> tags)
+        {
+            Tags = tags;
+        }
+
+        public IEnumerable<VarTag> Tags { get; }
+
+        /// <summary>
+        /// On success, tree holds the full reference tree rooted at name. On a cycle, tree is null
+        /// and the method returns false.
+        /// </summary>
+        public bool TryBuild(string name, string expression, out VarTagExpressionTree tree)
+        {
+            tree = new VarTagExpressionTree(name, expression);
+            var refTag = new HashSet<string>();
+            if (!Build(refTag, tree))
+            {
+                tree = null;
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// refTag collects every name seen during the whole walk, not just along the current path.
+        /// Because of that, a tag reached twice through different branches is also reported as a
+        /// failure.
+        /// </summary>
+        private bool Build(HashSet<string> refTag, VarTagExpressionTree tree)
+        {
+            if (!refTag.Add(tree.Name))
+                return false;
+            foreach (var item in ParseExpression(tree.Expression))
+            {
+                if (item.Type == VariableType.Expression)
+                {
+                    // Config is assumed to be present for expression tags. Value throws if it is
+                    // null.
+                    var config = JsonSerializer.Deserialize<ExpressionVariableConfig>(item.Config.Value, VariableConsts.VariableConfigSerializerOptions);
+                    var item2 = new VarTagExpressionTree(item.Name, config.Expression);
+                    tree.RefTags.Add(item2);
+                    if (Build(refTag, item2))
+                        continue;
+                    return false;
+                }
+                else
+                {
+                    tree.RefTags.Add(new VarTagExpressionTree(item.Name, null));
+                }
+            }
+            return true;
+        }
+        /// <summary>
+        /// Tag names are placed into the pattern without escaping, so regex metacharacters in a
+        /// name change the match. The \b boundaries stop "A" from matching inside "AB".
+        /// </summary>
+        private List<VarTag> ParseExpression(string expression)
+            => Tags.Where(item => Regex.IsMatch(expression, @$"\b{item.Name}\b")).ToList();
+    }
+}
