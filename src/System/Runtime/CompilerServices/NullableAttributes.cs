@@ -8,6 +8,8 @@ namespace System.Runtime.CompilerServices
         Inherited = false)]
     internal sealed partial class NullableAttribute : Attribute
     {
+        public readonly byte[] NullableFlags;
+
         /// <summary>
         /// Wraps a single flag into a one-element NullableFlags array.
         /// </summary>
@@ -27,6 +29,8 @@ namespace System.Runtime.CompilerServices
         Inherited = false)]
     internal sealed partial class NullableContextAttribute : Attribute
     {
+        public readonly byte Flag;
+
         /// <summary>
         /// Stores the single context flag for the annotated member.
         /// </summary>

@@ -35,9 +35,9 @@ namespace CMS.Unit.Variable.Models.Entities
         }
 
         /// <summary>
-        /// refTag collects every name seen during the whole walk, not just along the current path.
-        /// Because of that, a tag reached twice through different branches is also reported as a
-        /// failure.
+        /// refTag holds the names along the current path only: a name leaves it when its branch is
+        /// done, so a tag reached twice through different branches is not a failure, while a name
+        /// met again on its own path is a cycle.
         /// </summary>
         private bool Build(HashSet<string> refTag, VarTagExpressionTree tree)
         {
@@ -61,13 +61,14 @@ namespace CMS.Unit.Variable.Models.Entities
                     tree.RefTags.Add(new VarTagExpressionTree(item.Name, null));
                 }
             }
+            refTag.Remove(tree.Name);
             return true;
         }
         /// <summary>
-        /// Tag names are placed into the pattern without escaping, so regex metacharacters in a
-        /// name change the match. The \b boundaries stop "A" from matching inside "AB".
+        /// Tag names are escaped, so a name matches only where it stands literally. The \b
+        /// boundaries stop "A" from matching inside "AB".
         /// </summary>
         private List<VarTag> ParseExpression(string expression)
-            => Tags.Where(item => Regex.IsMatch(expression, @$"\b{item.Name}\b")).ToList();
+            => Tags.Where(item => Regex.IsMatch(expression, @$"\b{Regex.Escape(item.Name)}\b")).ToList();
     }
 }
