@@ -6,6 +6,8 @@ namespace CMS.Framework.Variable
     /// </summary>
     public static class VariableDataTypeConverter
     {
+        private static readonly string[] TypeNames = { "Bool", "Number", "Single", "String", "DateTime" };
+
         public static int ToTypeIndex(VariableDataType type)
             => type switch
             {
@@ -18,14 +20,6 @@ namespace CMS.Framework.Variable
             };
 
         public static string ToTypeString(VariableDataType type)
-            => type switch
-            {
-                VariableDataType.Bool => "Bool",
-                VariableDataType.Number => "Number",
-                VariableDataType.Float_32 => "Single",
-                VariableDataType.String => "String",
-                VariableDataType.DateTime_Standard => "DateTime",
-                _ => throw new NotImplementedException(),
-            };
+            => TypeNames[ToTypeIndex(type)];
     }
 }
