@@ -61,15 +61,15 @@ namespace CMS.Unit.Variable.Models.Tests
         public void TryBuild_RejectsCyclesOnlyAndMatchesNamesLiterally()
         {
             var helper = new VarTagExpressionHelper(new[] { BuildIn("A"), Expr("D", "{\"expression\":\"A*2\"}"), Expr("B", "{\"expression\":\"D+1\"}"), Expr("C", "{\"expression\":\"D-1\"}"),
-                Expr("E", "{\"expression\":\"F+1\"}"), Expr("F", "{\"expression\":\"E*2\"}"), BuildIn("M.1"), BuildIn("T(1") });
+                Expr("E", "{\"expression\":\"F+1\"}"), Expr("F", "{\"expression\":\"E*2\"}"), BuildIn("M.1"), BuildIn("T(1"), BuildIn("G[1]") });
             Assert.True(helper.TryBuild("Z", "B+C", out var tree));
             Assert.Equal("Z>B>D>A,Z>C>D>A", Paths(tree));
             Assert.False(helper.TryBuild("E", "F+1", out tree));
             Assert.Null(tree);
             Assert.True(helper.TryBuild("Y", "Mx1+2", out tree));
             Assert.Empty(tree.RefTags);
-            Assert.True(helper.TryBuild("Y", "T(1*M.1", out tree));
-            Assert.Equal("Y>M.1,Y>T(1", Paths(tree));
+            Assert.True(helper.TryBuild("Y", "T(1*M.1+G[1]", out tree));
+            Assert.Equal("Y>M.1,Y>T(1,Y>G[1]", Paths(tree));
         }
 
         [Theory]

@@ -65,10 +65,10 @@ namespace CMS.Unit.Variable.Models.Entities
             return true;
         }
         /// <summary>
-        /// Tag names are escaped, so a name matches only where it stands literally. The \b
-        /// boundaries stop "A" from matching inside "AB".
+        /// Tag names are escaped, so a name matches only where it stands literally. The lookarounds
+        /// stop "A" from matching inside "AB", and still let a name end in a bracket.
         /// </summary>
         private List<VarTag> ParseExpression(string expression)
-            => Tags.Where(item => Regex.IsMatch(expression, @$"\b{Regex.Escape(item.Name)}\b")).ToList();
+            => Tags.Where(item => Regex.IsMatch(expression, @$"(?<!\w){Regex.Escape(item.Name)}(?!\w)")).ToList();
     }
 }
