@@ -25,8 +25,8 @@ namespace CMS.Unit.Variable.Models.Entities
         public bool TryBuild(string name, string expression, out VarTagExpressionTree tree)
         {
             tree = new VarTagExpressionTree(name, expression);
-            var refTag = new HashSet<string>();
-            if (!Build(refTag, tree))
+            var path = new HashSet<string>();
+            if (!Build(path, tree))
             {
                 tree = null;
                 return false;
@@ -35,13 +35,13 @@ namespace CMS.Unit.Variable.Models.Entities
         }
 
         /// <summary>
-        /// refTag holds the names along the current path only: a name leaves it when its branch is
+        /// path holds only the names from the root down to tree: a name leaves it when its branch is
         /// done, so a tag reached twice through different branches is not a failure, while a name
         /// met again on its own path is a cycle.
         /// </summary>
-        private bool Build(HashSet<string> refTag, VarTagExpressionTree tree)
+        private bool Build(HashSet<string> path, VarTagExpressionTree tree)
         {
-            if (!refTag.Add(tree.Name))
+            if (!path.Add(tree.Name))
                 return false;
             foreach (var item in ParseExpression(tree.Expression))
             {
@@ -50,9 +50,9 @@ namespace CMS.Unit.Variable.Models.Entities
                     // Config is assumed to be present for expression tags. Value throws if it is
                     // null.
                     var config = JsonSerializer.Deserialize<ExpressionVariableConfig>(item.Config.Value, VariableConsts.VariableConfigSerializerOptions);
-                    var item2 = new VarTagExpressionTree(item.Name, config.Expression);
-                    tree.RefTags.Add(item2);
-                    if (Build(refTag, item2))
+                    var refTree = new VarTagExpressionTree(item.Name, config.Expression);
+                    tree.RefTags.Add(refTree);
+                    if (Build(path, refTree))
                         continue;
                     return false;
                 }
@@ -61,7 +61,7 @@ namespace CMS.Unit.Variable.Models.Entities
                     tree.RefTags.Add(new VarTagExpressionTree(item.Name, null));
                 }
             }
-            refTag.Remove(tree.Name);
+            path.Remove(tree.Name);
             return true;
         }
         /// <summary>
