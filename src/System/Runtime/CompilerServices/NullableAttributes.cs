@@ -13,14 +13,14 @@ namespace System.Runtime.CompilerServices
         /// <summary>
         /// Wraps a single flag into a one-element NullableFlags array.
         /// </summary>
-        public NullableAttribute(byte b)
-            => NullableFlags = new byte[] { b };
+        public NullableAttribute(byte flag)
+            => NullableFlags = new byte[] { flag };
 
         /// <summary>
         /// Keeps the passed array as NullableFlags.
         /// </summary>
-        public NullableAttribute(byte[] bs)
-            => NullableFlags = bs;
+        public NullableAttribute(byte[] flags)
+            => NullableFlags = flags;
 
     }
 
@@ -34,9 +34,9 @@ namespace System.Runtime.CompilerServices
         /// <summary>
         /// Stores the single context flag for the annotated member.
         /// </summary>
-        public NullableContextAttribute(byte b)
+        public NullableContextAttribute(byte flag)
         {
-            Flag = b;
+            Flag = flag;
         }
     }
 }
